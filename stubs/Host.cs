@@ -71,7 +71,7 @@ public class Player(float maxCarryWeight)
 
     public bool DropItem(Inventory inventory, ItemDrop.ItemData item, int amount)
     {
-        item.m_stack -= Math.Max(amount, 0);
-        return amount > 0;
+        item.m_stack -= amount;
+        return true;
     }
 }

@@ -37,6 +37,6 @@ public static class InventoryGrid_Patch_OnLeftClick_DropJustEnoughItems
                 ? (int)Math.Ceiling(amountToDropWeight / unitWeight)
                 : item.m_stack;
 
-        return Player.m_localPlayer.DropItem(inventory, item, amountToDrop);
+        return amountToDrop > 0 && Player.m_localPlayer.DropItem(inventory, item, amountToDrop);
     }
 }
