@@ -10,16 +10,16 @@ public static class InventoryGrid_Patch_OnLeftClick_DropJustEnoughItems
     private static bool Prefix(ref InventoryGrid __instance, ref Inventory ___m_inventory, UIInputHandler clickHandler)
     {
         Vector2i buttonPos = __instance.GetButtonPos(clickHandler.gameObject);
-        var itemAt = ___m_inventory.GetItemAt(buttonPos.x, buttonPos.y);
+        var item = ___m_inventory.GetItemAt(buttonPos.x, buttonPos.y);
 
         if (Input.GetKey(KeyCode.LeftAlt) || Input.GetKey(KeyCode.RightAlt))
         {
-            if (itemAt == null)
+            if (item == null)
             {
                 return true;
             }
 
-            return !DropJustEnoughItems(___m_inventory, itemAt);
+            return !DropJustEnoughItems(___m_inventory, item);
         }
 
         return true;
